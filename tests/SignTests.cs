@@ -33,10 +33,10 @@ namespace EvtaNex.Tests
             }
         }
 
-        private string Sign(string thumbprint, string file, int option = 0)
+        private string Sign(string thumbprintText, string fileName, int option = 0)
         {
-            Ui.Control<TextBox>(form, "textBox1").Text = thumbprint;
-            Ui.Control<TextBox>(form, "textBox2").Text = file;
+            Ui.Control<TextBox>(form, "textBox1").Text = thumbprintText;
+            Ui.Control<TextBox>(form, "textBox2").Text = fileName;
             Ui.Control<ComboBox>(form, "comboBox1").SelectedIndex = option;
             return string.Join("\n", Ui.Run(() => Ui.Handle(form, "btnImport_Click")));
         }
@@ -55,11 +55,11 @@ namespace EvtaNex.Tests
         [InlineData("thumbprint", "file", -1, "Error: File Attribute is empty. Please select a attribute first")]
         [InlineData("thumbprint", "missing.exe", 0, "Error: File does not exist, nothing to sign!")]
         [InlineData("00112233445566778899AABBCCDDEEFF00112233", "file", 0, "Success: Signing failed.")]
-        public void RefusesWhatCannotBeSignedAndLeavesTheFileAsItWas(string thumb, string name, int option, string message)
+        public void RefusesWhatCannotBeSignedAndLeavesTheFileAsItWas(string thumbprintText, string fileName, int option, string message)
         {
             byte[] before = File.ReadAllBytes(file);
 
-            Assert.Equal(message, Sign(thumb == "thumbprint" ? thumbprint : thumb, name == "file" ? file : name, option));
+            Assert.Equal(message, Sign(thumbprintText == "thumbprint" ? thumbprint : thumbprintText, fileName == "file" ? file : fileName, option));
 
             Assert.Equal(before, File.ReadAllBytes(file));
         }
