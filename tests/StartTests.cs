@@ -19,7 +19,7 @@ namespace EvtaNex.Tests
             long closedAfter = 0;
             var clock = Stopwatch.StartNew();
 
-            var boxes = Ui.Run(() => form.Show(), opened =>
+            Ui.Run(() => form.Show(), opened =>
             {
                 box = opened;
                 text = string.Join(" ", Ui.All(opened).OfType<Label>().Select(label => label.Text));
