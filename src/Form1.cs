@@ -90,6 +90,12 @@ namespace EvtaNex
                     return;
                 }
 
+                if (!File.Exists(strFileName))
+                {
+                    DialogResult dirError = MessageBox.Show(@"File does not exist, nothing to sign!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+
                 // The thumbprint and attribute text are joined into the argument string unquoted,
                 // so a value containing a space becomes extra signtool arguments; only the file
                 // name is wrapped in quotes. The timestamp server and the SHA512 file digest are
@@ -109,14 +115,6 @@ namespace EvtaNex
                 }))
                 using (var reader = process.StandardOutput)
                 {
-                    // This check runs after signtool has already been started, so a missing file
-                    // still launches the tool before the message appears.
-                    if (!File.Exists(strFileName))
-                    {
-                        DialogResult dirError = MessageBox.Show(@"File does not exist, nothing to sign!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        return;
-                    }
-
                     // ReadToEnd blocks until signtool closes its output, which is what makes the
                     // IsSigned check below see the finished file. It returns an empty string
                     // rather than null when there is no output.
@@ -127,10 +125,11 @@ namespace EvtaNex
                     }
                     else
                     {
-                        // Success is judged by reading the file's signature afterwards, not by
-                        // signtool's exit code, so a file that was already validly signed also
-                        // reports success.
-                        if (IsSigned(strFileName))
+                        // Success needs both signtool's exit code (1 is a failure, 2 a success with
+                        // warnings) and a valid signature read from the file afterwards, so a failed
+                        // run on a file that was already validly signed reports failure.
+                        process.WaitForExit();
+                        if (process.ExitCode != 1 && IsSigned(strFileName))
                         {
                             MessageBox.Show(@"Signing was successful.", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;

@@ -49,6 +49,14 @@ namespace EvtaNex.Tests
             Assert.Equal(thumbprint, new X509Certificate2(X509Certificate.CreateFromSignedFile(file)).Thumbprint);
         }
 
+        [Fact]
+        public void FailedSigntoolOnASignedFileReportsFailure()
+        {
+            Sign(thumbprint, file);
+
+            Assert.Equal("Success: Signing failed.", Sign("00112233445566778899AABBCCDDEEFF00112233", file));
+        }
+
         [Theory]
         [InlineData("", "file", 0, "Error: Thumbprint is empty. Please make sure the certificate is associated in the signing")]
         [InlineData("thumbprint", "", 0, "Error: File Name is empty. Please select a file to sign first")]
