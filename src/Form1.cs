@@ -75,24 +75,24 @@ namespace EvtaNex
                 
                 if (string.IsNullOrEmpty(strThumbprint))
                 {
-                    DialogResult dirThumbprint = MessageBox.Show(@"Thumbprint is empty. Please make sure the certificate is associated in the signing", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(@"Thumbprint is empty. Please make sure the certificate is associated in the signing", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     textBox1.Focus();
                     return;
                 }
                 if (string.IsNullOrEmpty(strFileName))
                 {
-                    DialogResult dirFileName = MessageBox.Show(@"File Name is empty. Please select a file to sign first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(@"File Name is empty. Please select a file to sign first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
                 if (string.IsNullOrEmpty(strAttributes))
                 {
-                    DialogResult dirAttributes = MessageBox.Show(@"File Attribute is empty. Please select a attribute first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(@"File Attribute is empty. Please select a attribute first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
 
                 if (!File.Exists(strFileName))
                 {
-                    DialogResult dirError = MessageBox.Show(@"File does not exist, nothing to sign!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(@"File does not exist, nothing to sign!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -144,7 +144,7 @@ namespace EvtaNex
             }
             catch (Exception ex)
             {
-                DialogResult dirError = MessageBox.Show(@"Error!" + Environment.NewLine + ex.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(@"Error!" + Environment.NewLine + ex.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -301,7 +301,7 @@ namespace EvtaNex
 
                 if (string.IsNullOrEmpty(textBox1.Text))
                 {
-                    DialogResult dirError = MessageBox.Show(@"Please add a certificate thumbprint before setting auto-settings for this application", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(@"Please add a certificate thumbprint before setting auto-settings for this application", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     // Unchecking here re-enters this handler and resets the stored folder and flag
                     // before this call returns.
                     checkBox1.Checked = false;
@@ -335,7 +335,7 @@ namespace EvtaNex
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var link = Process.Start(@"https://docs.microsoft.com/en-us/windows-hardware/drivers/install/authenticode");
+            Process.Start(@"https://docs.microsoft.com/en-us/windows-hardware/drivers/install/authenticode");
         }
 
         private bool IsSigned(string fileName)
