@@ -9,7 +9,7 @@ namespace EvtaNex
 {
     public class Form1 : Form
     {
-        public static bool boolCheckUpdate;
+        public static bool boolRememberThumbprint;
         private System.ComponentModel.IContainer components;
         private Button btnImport;
         private TextBox textBox1;
@@ -252,10 +252,10 @@ namespace EvtaNex
                 comboBox1.SelectedIndex = 0; // Set Automatic as Default
 
                 // Load Thumbprint Settings
-                boolCheckUpdate = Properties.Settings.Default.SetThumbprint;
+                boolRememberThumbprint = Properties.Settings.Default.SetThumbprint;
                 // The thumbprint and checkbox state are restored only when the remember flag was
                 // saved as true; otherwise the text box stays empty.
-                if (boolCheckUpdate)
+                if (boolRememberThumbprint)
                 {
                     textBox1.Text = Properties.Settings.Default.SetThumbprint_txtbox;
                     // Setting Checked here raises checkBox1_CheckedChanged, which writes the
@@ -297,7 +297,7 @@ namespace EvtaNex
             {
                 // The flag is set before the empty-thumbprint check; unchecking the box below then
                 // runs the else branch and sets it back to false.
-                boolCheckUpdate = Properties.Settings.Default.SetThumbprint = checkBox1.Checked;
+                boolRememberThumbprint = Properties.Settings.Default.SetThumbprint = checkBox1.Checked;
 
                 if (string.IsNullOrEmpty(textBox1.Text))
                 {
@@ -309,7 +309,7 @@ namespace EvtaNex
                     return;
                 }
                 Properties.Settings.Default.SetThumbprint_txtbox = textBox1.Text;
-                boolCheckUpdate = Properties.Settings.Default.SetThumbprint = true;
+                boolRememberThumbprint = Properties.Settings.Default.SetThumbprint = true;
 
                 Properties.Settings.Default.Save();
             }
@@ -319,7 +319,7 @@ namespace EvtaNex
                 // stored thumbprint text is left as it was.
                 ResetDialogLocation();
 
-                boolCheckUpdate = Properties.Settings.Default.SetThumbprint = false;
+                boolRememberThumbprint = Properties.Settings.Default.SetThumbprint = false;
 
                 Properties.Settings.Default.Save();
             }
