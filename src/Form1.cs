@@ -11,7 +11,7 @@ namespace EvtaNex
     {
         public static bool boolRememberThumbprint;
         private System.ComponentModel.IContainer components;
-        private Button btnImport;
+        private Button btnSign;
         private TextBox textBox1;
         private TextBox textBox2;
         private Label label1;
@@ -65,7 +65,7 @@ namespace EvtaNex
             catch { }
         }
 
-        private void btnImport_Click(object sender, EventArgs e)
+        private void btnSign_Click(object sender, EventArgs e)
         {
             try
             {
@@ -379,7 +379,7 @@ namespace EvtaNex
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
-            this.btnImport = new Button();
+            this.btnSign = new Button();
             this.textBox1 = new TextBox();
             this.textBox2 = new TextBox();
             this.label1 = new Label();
@@ -407,15 +407,15 @@ namespace EvtaNex
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // btnImport
+            // btnSign
             // 
-            this.btnImport.Location = new Point(511, 355);
-            this.btnImport.Name = "btnImport";
-            this.btnImport.Size = new Size(146, 57);
-            this.btnImport.TabIndex = 0;
-            this.btnImport.Text = "Sign";
-            this.btnImport.UseVisualStyleBackColor = true;
-            this.btnImport.Click += new EventHandler(this.btnImport_Click);
+            this.btnSign.Location = new Point(511, 355);
+            this.btnSign.Name = "btnSign";
+            this.btnSign.Size = new Size(146, 57);
+            this.btnSign.TabIndex = 0;
+            this.btnSign.Text = "Sign";
+            this.btnSign.UseVisualStyleBackColor = true;
+            this.btnSign.Click += new EventHandler(this.btnSign_Click);
             // 
             // textBox1
             // 
@@ -667,7 +667,7 @@ namespace EvtaNex
             this.Controls.Add(this.label1);
             this.Controls.Add(this.textBox2);
             this.Controls.Add(this.textBox1);
-            this.Controls.Add(this.btnImport);
+            this.Controls.Add(this.btnSign);
             this.Controls.Add(this.groupBox1);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.Icon = ((Icon)(resources.GetObject("$this.Icon")));

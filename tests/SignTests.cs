@@ -38,7 +38,7 @@ namespace EvtaNex.Tests
             Ui.Control<TextBox>(form, "textBox1").Text = thumbprintText;
             Ui.Control<TextBox>(form, "textBox2").Text = fileName;
             Ui.Control<ComboBox>(form, "comboBox1").SelectedIndex = option;
-            return string.Join("\n", Ui.Run(() => Ui.Handle(form, "btnImport_Click")));
+            return string.Join("\n", Ui.Run(() => Ui.Handle(form, "btnSign_Click")));
         }
 
         [Fact]
