@@ -7,7 +7,7 @@ using Xunit;
 namespace EvtaNex.Tests
 {
     /// <summary>
-    /// Jobs 3, 4 and 5: browse for a file, remember the thumbprint, save the checkbox on close.
+    /// Browse for a file, remember the thumbprint, save the checkbox on close.
     /// Each test begins behind the licence check, on a new Form1 whose handlers it calls.
     /// </summary>
     public class FormTests

@@ -8,7 +8,7 @@ using Xunit;
 namespace EvtaNex.Tests
 {
     /// <summary>
-    /// Job 2: the Sign button runs signtool.exe (the stand-in in stubs/, on PATH) and then checks the
+    /// The Sign button runs signtool.exe (the stand-in in stubs/, on PATH) and then checks the
     /// file's signature. The certificate is made for the test and its root trusted by Mono.
     /// </summary>
     public class SignTests

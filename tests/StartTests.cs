@@ -6,7 +6,7 @@ using Xunit;
 namespace EvtaNex.Tests
 {
     /// <summary>
-    /// Job 1: the start runs the licence check, which the licensing stand-in always refuses.
+    /// The start runs the licence check, which the licensing stand-in always refuses.
     /// </summary>
     public class StartTests
     {
